@@ -17,7 +17,7 @@ namespace UnityEngine
     /// <summary>A scene object that is shown or hidden.</summary>
     public class GameObject : Object
     {
-        public bool activeSelf { get; private set; }
+        public bool activeSelf;
         public GameObject gameObject => this;
         public void SetActive(bool value) => activeSelf = value;
     }
@@ -33,7 +33,7 @@ namespace UnityEngine
     /// <summary>The engine's clock: Invoke waits on it, and Advance runs what has come due.</summary>
     public static class Time
     {
-        public static float time { get; private set; }
+        public static float time;
         static readonly List<(float due, Action call)> pending = new();
         internal static void At(float delay, Action call) => pending.Add((time + delay, call));
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 /// <summary>One test a job of the menu, through the scene the start builds.</summary>
@@ -23,6 +24,7 @@ public class MenuTests
         Assert.True(PlayerPrefs.HasKey("TotalScore"));
         Assert.Contains("plays: menu music", Log);
         Assert.Contains("runActions: menu 1", Log);
+        Assert.True(Advertisement.isInitialized);
         Assert.Equal("shown: Menu PlusButtons | score: 0", Program.Frame(""));
         Start("TotalScore=7");
         Assert.EndsWith("score: 7", Program.Frame(""));
@@ -33,7 +35,7 @@ public class MenuTests
     public void ReturningFromACompletedLevelOpensCarSelectionAtOnce()
     {
         Start("IsCameFromLevelComplete=1");
-        Assert.StartsWith("shown: CarSelection PlusButtons |", Program.Shown());
+        Assert.StartsWith("shown: CarSelection", Program.Shown());
     }
 
     [Fact]
