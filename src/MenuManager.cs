@@ -37,7 +37,9 @@ public class MenuManager : MonoBehaviour
 
 		if ((bool)gameConfigs.mee) {
 			gameConfigs.mee.runActions (gameConfigs.MENU_page,1);
-			PlusButtonsAPIExample.mee.ShoweButtons();
+			if (MenuObj.activeSelf) {
+				PlusButtonsAPIExample.mee.ShoweButtons();
+			}
 
 		}
 		// Initialize is only called while the ad service is not yet initialized, so returning to

@@ -33,7 +33,7 @@ namespace UnityEngine
     /// <summary>The engine's clock: Invoke waits on it, and Advance runs what has come due.</summary>
     public static class Time
     {
-        public static float time;
+        static float time;
         static readonly List<(float due, Action call)> pending = new();
         internal static void At(float delay, Action call) => pending.Add((time + delay, call));
 

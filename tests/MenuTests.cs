@@ -35,7 +35,7 @@ public class MenuTests
     public void ReturningFromACompletedLevelOpensCarSelectionAtOnce()
     {
         Start("IsCameFromLevelComplete=1");
-        Assert.StartsWith("shown: CarSelection", Program.Shown());
+        Assert.StartsWith("shown: CarSelection |", Program.Shown());
     }
 
     [Fact]
