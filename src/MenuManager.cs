@@ -35,7 +35,7 @@ public class MenuManager : MonoBehaviour
         // Sign-in is delayed half a second after Start rather than run inline.
         Invoke("CheckSignIn", 0.5f);
 
-		if ((bool)gameConfigs.mee) {
+		if (gameConfigs.mee) {
 			gameConfigs.mee.runActions (gameConfigs.MENU_page,1);
 			if (MenuObj.activeSelf) {
 				PlusButtonsAPIExample.mee.ShoweButtons();
